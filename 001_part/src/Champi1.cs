@@ -6,6 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Champi1 : MonoBehaviour
 {
+    //Game Manager
     public Game_Manager GameManagerCall;
     public GameObject ChampiDel;
     void Start()

@@ -7,11 +7,13 @@ using UnityEngine;
 /// </summary>
 public class Game_Manager : MonoBehaviour
 {
+    //UI
     public int life;
     public int ChampMiam;
 
     public UI_Manager UIManagerCall;
 
+    //Joueur
     public GameObject PlayerFreeze;
 
     void Start()

@@ -6,10 +6,14 @@ using UnityEngine;
 /// </summary>
 public class Menu_Manager : MonoBehaviour
 {
+    /// <summary>
+    /// Scene loading and quitting go through this reference; it must be assigned in the Inspector.
+    /// </summary>
     public Scenes_Manager ScenesManagerCall;
 
     public bool ActiveDebugInputs;
 
+    //Panels
     public GameObject SplashScreen;
     public GameObject MainMenu;
     public GameObject PlayGame;
@@ -18,6 +22,7 @@ public class Menu_Manager : MonoBehaviour
     public GameObject Options;
     public GameObject Team;
 
+    //Musics - SFX
     public Musics_Manager MusicsCall;
 
     // Start is called before the first frame update
@@ -39,6 +44,7 @@ public class Menu_Manager : MonoBehaviour
     void Update()
     {
     }
+    //Main Menu
     public void MainButtons_Play()
     {
         ScenesManagerCall.StartGame();
@@ -123,6 +129,7 @@ public class Menu_Manager : MonoBehaviour
     {
         ScenesManagerCall.QuitGame();
     }
+    //Animation Event
     /// <summary>
     /// Named for calls from an animation event, likely at the end of the splash animation.
     /// </summary>

@@ -5,9 +5,16 @@ using UnityEngine;
 /// </summary>
 public class Musics_Manager : MonoBehaviour
 {
+    //Main Menu
     public GameObject MainMenuMusic;
+
+    //Ingame
     public GameObject InGameMusic;
 
+    /// <summary>
+    /// Header only groups the two AudioSource fields in the Inspector; it changes no behaviour.
+    /// </summary>
+    [Header("Sources")]
     public AudioSource MenuMusic;
     public AudioSource GameMusic;
     // Start is called before the first frame update

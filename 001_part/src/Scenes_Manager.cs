@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class Scenes_Manager : MonoBehaviour
 {
+    //Singleton
     /// <summary>
     /// Last awakened instance wins; each scene load replaces it.
     /// </summary>

@@ -10,8 +10,10 @@ public class UI_Manager : MonoBehaviour
     public GameObject VictoryPH;
     public GameObject GameOverPH;
 
+    //Timer
     public float timerUI = 5f;
 
+    //UI
     public int lifeUI;
     public int champiUI;
     public GameObject Life1;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Random = UnityEngine.Random;
 
 public class enemy_script_v2 : MonoBehaviour
 {
@@ -14,6 +15,7 @@ public class enemy_script_v2 : MonoBehaviour
     private int direction;
 
 
+    //Game Manager
     public Game_Manager GameManagerCall;
     public GameObject MobDel;
 
