@@ -84,7 +84,7 @@ public class JobTests
         var output = Play("send Menu MainButtons_MenuSkip", "d 0", "show", "send Menu MainButtons_MenuSkip", "send Menu StartMainMenu", "show", "send Menu Credits", "d 1", "show");
         var screens = Screens(output);
         Assert.Equal(new[] { "0 Main_Menu", "0 Main_Menu", "1 Game" }, screens.Select(s => s["scene"]));
-        Assert.Equal("Menu SplashScreen", Shown(screens[1]));
+        Assert.Equal(new[] { "Menu SplashScreen", "Menu SplashScreen" }, screens.Take(2).Select(Shown));
         Assert.Contains("Debug menu\n", output);
         Assert.Contains("Credits\nDebug scene 1\n", output);
     }
