@@ -54,7 +54,7 @@ namespace UnityEngine
     {
         public static Vector2 gravity = new Vector2(0, -9.81f);
 
-        static IEnumerable<BoxCollider2D> Colliders() =>
+        static List<BoxCollider2D> Colliders() =>
             Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider2D>()).ToList();
 
         /// <summary>Sweeps the circle along the direction in small steps; the first collider on the mask that it meets is hit.</summary>
@@ -88,7 +88,7 @@ namespace UnityEngine
                         body.velocity.y = 0;
                     }
             }
-            var all = Colliders().ToList();
+            var all = Colliders();
             var now = new HashSet<(BoxCollider2D, BoxCollider2D)>();
             for (int i = 0; i < all.Count; i++)
                 for (int j = i + 1; j < all.Count; j++)
