@@ -64,8 +64,8 @@ public class Player : MonoBehaviour
         {
             print("Flip");
             Langue.SetActive(true);
-            // Mirrors the sprite by negating x scale, without toggling facingRight, so the next
-            // Flip call may disagree.
+            // Mirrors the sprite by negating x scale and toggles facingRight with it, as Flip does.
+            facingRight = !facingRight;
             transform.localScale = new Vector3(transform.localScale.x * -1, transform.localScale.y, transform.localScale.z);
         }
 

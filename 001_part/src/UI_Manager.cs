@@ -37,24 +37,33 @@ public class UI_Manager : MonoBehaviour
     void Update()
     {
 
-        // Icons are only switched on, never off, so a reset count keeps earlier icons shown.
-        if (lifeUI == 1)
+        // Hit icons up to the count are switched on, so two hits in one frame skip none, and all go
+        // off again when a mushroom clears the count.
+        if (lifeUI == 0)
+        {
+            Life1.gameObject.SetActive(false);
+            Life2.gameObject.SetActive(false);
+            Life3.gameObject.SetActive(false);
+            Life4.gameObject.SetActive(false);
+            Life5.gameObject.SetActive(false);
+        }
+        if (lifeUI >= 1)
         {
             Life1.gameObject.SetActive(true);
         }
-        if (lifeUI == 2)
+        if (lifeUI >= 2)
         {
             Life2.gameObject.SetActive(true);
         }
-        if (lifeUI == 3)
+        if (lifeUI >= 3)
         {
             Life3.gameObject.SetActive(true);
         }
-        if (lifeUI == 4)
+        if (lifeUI >= 4)
         {
             Life4.gameObject.SetActive(true);
         }
-        if (lifeUI == 5)
+        if (lifeUI >= 5)
         {
             Life5.gameObject.SetActive(true);
         }

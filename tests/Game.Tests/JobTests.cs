@@ -126,11 +126,12 @@ public class JobTests
     [Fact]
     public void TongueShowsHidesMirrorsAndHitsEnemies()
     {
-        var output = Play("send Menu MainButtons_Play", "Fire2", "show", "send Player TongueBack", "show", "Fire3", "show", "", "Fire3", "60 right");
+        var output = Play("send Menu MainButtons_Play", "Fire2", "show", "send Player TongueBack", "show", "Fire3", "show", "10 right", "show", "", "Fire3", "60 right");
         var screens = Screens(output);
         Assert.Equal("0.75 0.50", screens[0]["Langue"]);
         Assert.False(screens[1].ContainsKey("Langue"));
         Assert.Equal("-0.75 0.50", screens[2]["Langue"]);
+        Assert.Equal(X(screens[3], "Player") + 0.75f, X(screens[3], "Langue"), 3);
         Assert.Contains("Flip\n", output);
         Assert.Contains("Hited\n", output);
     }
@@ -154,7 +155,7 @@ public class JobTests
         Assert.Equal(5, Lines(output, "Mob +1"));
         Assert.True(Lines(output, "1") + Lines(output, "-1") >= 5);
         Assert.Contains("GameOverPH", Shown(screens[0]));
-        Assert.Contains("Life5", Shown(screens[0]));
+        Assert.Contains("Life1 Life2 Life3 Life4 Life5", Shown(screens[0]));
         Assert.DoesNotContain("Player", Shown(screens[0]));
         Assert.DoesNotContain("Enemy", Shown(screens[0]));
         Assert.Equal("0 Main_Menu", screens[1]["scene"]);
@@ -163,10 +164,12 @@ public class JobTests
     [Fact]
     public void MushroomBetweenHitsClearsTheCount()
     {
-        var output = Play("send Menu MainButtons_Play", "60 right", "90 left", "350 right", "show");
+        var output = Play("send Menu MainButtons_Play", "60 right", "90 left", "show", "350 right", "show");
         Assert.Equal(5, Lines(output, "Take damage"));
-        Assert.DoesNotContain("GameOverPH", Shown(Screens(output)[0]));
-        Assert.Contains("Player", Shown(Screens(output)[0]));
+        Assert.Contains("Champ1", Shown(Screens(output)[0]));
+        Assert.DoesNotContain("Life", Shown(Screens(output)[0]));
+        Assert.DoesNotContain("GameOverPH", Shown(Screens(output)[1]));
+        Assert.Contains("Player", Shown(Screens(output)[1]));
     }
 
     [Fact]
