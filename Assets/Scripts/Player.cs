@@ -29,12 +29,9 @@ public class Player : MonoBehaviour
         _animator.SetBool("IsGrounded", _isGrounded);
         Move = Input.GetAxis("Horizontal");
         
-        UnityEngine.Vector2 velocity2 = new UnityEngine.Vector2();
-        velocity2.x = Move ;
-        velocity2.y = rigid.velocity.y ;
         // This velocity is overwritten two lines below with the speed-scaled value, so only the
         // later assignment takes effect.
-        rigid.velocity = velocity2;
+        rigid.velocity = new Vector2(Move, rigid.velocity.y);
 
         rigid.velocity = new Vector2(speed * Move, rigid.velocity.y);
 
@@ -97,9 +94,9 @@ public class Player : MonoBehaviour
     private void Flip()
     {
         facingRight = !facingRight;
-        UnityEngine.Vector2 positif = transform.localScale;
-        positif.x *= -1;
-        transform.localScale = positif;
+        Vector2 scale = transform.localScale;
+        scale.x *= -1;
+        transform.localScale = scale;
     }
     private void FixedUpdate()
     {
@@ -112,15 +109,13 @@ public class Player : MonoBehaviour
     /// </summary>
     private bool checkGrounded()
     {
-        UnityEngine.Vector2 position = _transform.position;
-        float distance = 0.2f;
-        UnityEngine.Vector2 direction=new UnityEngine.Vector2();
-        direction.x = 0f;
-        direction.y = -1f;
+        Vector2 position = _transform.position;
+        float radius = 0.2f;
+        Vector2 direction = Vector2.down;
         float groundCheckDistance = 0.5f;
         LayerMask mask = LayerMask.GetMask("Ground");
 
-        RaycastHit2D hit = Physics2D.CircleCast(position, distance, direction, groundCheckDistance, mask);
+        RaycastHit2D hit = Physics2D.CircleCast(position, radius, direction, groundCheckDistance, mask);
 
         return hit.collider != null;
     }
